@@ -5,10 +5,7 @@ using CriWare;
 using CriwareExtensions;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
-using Il2CppInterop.Runtime.Runtime;
 using ST.Times.Domain;
 
 namespace MELRERO.Sounds.Components;
