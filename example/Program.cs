@@ -28,6 +28,10 @@ var forest = new SoundData("bgm_field_0001_0000", AudioDefine.SoundCategory.é‡Žå
 manager.SubscribeFieldBGM(forest);
 manager.UpdateFieldBGM(forest);
 Frame("field music changed");
+manager.SwitchEventBGM(true);
+Frame("event on");
+manager.SwitchEventBGM(false);
+Frame("event off");
 
 var player = new SoundPlayer(combatSource);
 player.PlaySound("se_system_0001", "se_system");

@@ -50,7 +50,8 @@ public class BackGroundMusicManager
             AudioDefine.SoundCategory.战斗BGM, false));
         SubscribeLossSceneBGM(new SoundData("se_movie_0000", AudioDefine.SoundCategory.战斗BGM, false));
         SubscribeEventBGM(new SoundData("bgm_event_system_0000", AudioDefine.SoundCategory.战斗BGM, true));
-        PlayFieldSound(new SoundData("bgm_field_0000_0000", AudioDefine.SoundCategory.野外BGM, true));
+        SubscribeFieldBGM(new SoundData("bgm_field_0000_0000", AudioDefine.SoundCategory.野外BGM, true));
+        PlayFieldSound(_currentFieldBGM);
     }
 
     public void UpdateFieldBGM(SoundData soundData)
@@ -84,6 +85,11 @@ public class BackGroundMusicManager
         _eventBGM = new SoundData("", AudioDefine.SoundCategory.战斗BGM, false);
     }
 
+    public void SwitchEventBGM(bool isOn)
+    {
+        _isEventOn = isOn;
+    }
+
     public void SubscribeLossSceneBGM(SoundData soundData)
     {
         _lossSceneSoundData = soundData;
@@ -92,6 +98,11 @@ public class BackGroundMusicManager
     public void ReleaseLossSceneBGM()
     {
         _lossSceneSoundData = new SoundData("", AudioDefine.SoundCategory.战斗BGM, false);
+    }
+
+    public void SwitchLossSceneBGM(bool isOn)
+    {
+        _isLossSceneOn = isOn;
     }
 
     /// <summary>
