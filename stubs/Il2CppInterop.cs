@@ -6,9 +6,11 @@ using System.Runtime.InteropServices;
 
 namespace Il2CppInterop.Common.Attributes
 {
-    public class CallerCountAttribute(int count) : Attribute
+    public class CallerCountAttribute : Attribute
     {
-        public int Count { get; } = count;
+        public CallerCountAttribute(int count)
+        {
+        }
     }
 
     public class CachedScanResultsAttribute : Attribute
