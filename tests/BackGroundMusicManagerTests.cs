@@ -27,6 +27,11 @@ public class BackGroundMusicManagerTests
     {
         Assert.Equal((CriAtomSource.Status.Playing, "bgm_field_0000_0000"), (_fieldSource.status, _fieldSource.cueName));
         Assert.Equal(CriAtomSource.Status.Stop, _combatSource.status);
+
+        // A frame before the field source reports playing keeps the track it started.
+        _fieldSource.Stop();
+        _manager.UpdateBGM();
+        Assert.Equal("bgm_field_0000_0000", _fieldSource.cueName);
     }
 
     [Fact]
@@ -43,6 +48,11 @@ public class BackGroundMusicManagerTests
         _manager.UpdateFieldBGM(Forest);
         _manager.UpdateBGM();
         Assert.Equal("cue started elsewhere", _fieldSource.cueName);
+
+        // UpdateFieldBGM alone is enough for a new track.
+        _manager.UpdateFieldBGM(new SoundData("bgm_field_0002_0000", AudioDefine.SoundCategory.野外BGM, true));
+        _manager.UpdateBGM();
+        Assert.Equal("bgm_field_0002_0000", _fieldSource.cueName);
     }
 
     [Fact]

@@ -56,6 +56,7 @@ public class BackGroundMusicManager
 
     public void UpdateFieldBGM(SoundData soundData)
     {
+        _currentFieldBGM = soundData;
         _fieldSoundManager.UpdateSound(soundData);
     }
 
@@ -139,6 +140,7 @@ public class BackGroundMusicManager
             }
             else if (_fieldSoundManager._isFieldMusicChanged)
             {
+                _fieldSoundManager._isFieldMusicChanged = false;
                 PlayFieldSound(_currentFieldBGM);
             }
         }
