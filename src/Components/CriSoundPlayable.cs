@@ -1,7 +1,6 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 
 namespace MELRERO.Sounds.Components;
 
@@ -34,7 +33,7 @@ public unsafe class CriSoundPlayable : global::Il2CppSystem.Object
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901527, XrefRangeEnd = 901546, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public CriSoundPlayable(global::CriWare.CriAtomSource criAtomSource, string cueName, string cueSheetName) : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<CriSoundPlayable>.NativeClassPtr))
     {
-        var ___criAtomSource_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)criAtomSource);
+        var ___criAtomSource_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(criAtomSource);
         var ___cueName_ptr = global::Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(cueName);
         var ___cueSheetName_ptr = global::Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(cueSheetName);
 

@@ -3,7 +3,6 @@ using Arbor.BehaviourTree;
 using CriWare;
 using CriwareExtensions;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 
 namespace MELRERO.Sounds.Components;
 

@@ -3,7 +3,6 @@ using Arbor;
 using CriWare;
 using CriwareExtensions;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using ST.Times.Domain;
 
 namespace MELRERO.Sounds.Components;

@@ -1,11 +1,9 @@
 using System;
-using System.Runtime.CompilerServices;
 using Arbor.BehaviourTree;
 using CriWare;
 using CriwareExtensions;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 using ST.Times.Domain;
 
 namespace MELRERO.Sounds.Components;

@@ -1,11 +1,6 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using CriWare;
-using CriwareExtensions;
-using UnityEngine;
-using MELRERO.Sounds.Components;
-using Arbor;
 
 namespace MELRERO.Sounds.Components
 {
@@ -22,7 +17,7 @@ namespace MELRERO.Sounds.Components
                 IntPtr fromIl2CppPointer = *(IntPtr*)ptr;
                 // A zero pointer maps to null; otherwise a fresh wrapper is created on every read,
                 // so two reads are not the same managed instance.
-                return fromIl2CppPointer == IntPtr.Zero ? null : (CriWare.CriAtomSource)(new CriWare.CriAtomSource(fromIl2CppPointer));
+                return fromIl2CppPointer == IntPtr.Zero ? null : new CriWare.CriAtomSource(fromIl2CppPointer);
             }
             set
             {

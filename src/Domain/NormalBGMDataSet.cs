@@ -1,9 +1,4 @@
-#pragma warning disable CS0108
-#pragma warning disable CS1591
-
 using CriwareExtensions;
-using System;
-using System.Runtime.CompilerServices;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
 

@@ -1,7 +1,6 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes;
 
 namespace MELRERO.Sounds.ApplicationBusinessRules.Components;
 
@@ -41,8 +40,8 @@ public unsafe class WalkSoundPlayer : global::Il2CppSystem.Object
     {
         // A null source or transform is passed through as a zero pointer; this wrapper does not
         // reject it.
-        var ___criAtomSource_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)criAtomSource);
-        var ___playerPosition_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)playerPosition);
+        var ___criAtomSource_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(criAtomSource);
+        var ___playerPosition_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtr(playerPosition);
 
         var __args = stackalloc void*[2];
         __args[0] = (void*)___criAtomSource_ptr;
