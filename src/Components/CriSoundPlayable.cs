@@ -55,8 +55,6 @@ public unsafe class CriSoundPlayable : global::Il2CppSystem.Object
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901546, XrefRangeEnd = 901549, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public virtual void PlaySound()
     {
-        var __this = this.Pointer;
-
         var __args = stackalloc void*[0];
         IntPtr __exception = default;
         IL2CPP.il2cpp_runtime_invoke(CriSoundPlayable.NativeMethodInfoPtr_PlaySound_Public_Virtual_Final_New_Void_0, this.Pointer, __args, ref __exception);
@@ -141,8 +139,6 @@ public unsafe class CriSoundPlayable : global::Il2CppSystem.Object
         [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901524, XrefRangeEnd = 901527, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public Factory() : this(global::Il2CppInterop.Runtime.IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<global::MELRERO.Sounds.Components.CriSoundPlayable.Factory>.NativeClassPtr))
         {
-            var __this = this.Pointer;
-
             var __args = stackalloc void*[0];
             IntPtr __exception = default;
             IL2CPP.il2cpp_runtime_invoke(global::MELRERO.Sounds.Components.CriSoundPlayable.Factory.NativeMethodInfoPtr__ctor_Public_Void_0, this.Pointer, __args, ref __exception);

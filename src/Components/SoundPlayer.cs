@@ -37,8 +37,7 @@ namespace MELRERO.Sounds.Components
             // Arguments reach the native method as an array of pointers, one slot per parameter.
             IntPtr* ptr = stackalloc IntPtr[1];
             ptr[0] = IL2CPP.Il2CppObjectBaseToPtr(criAtomSource);
-            IntPtr methodInfo = NativeMethodInfoPtr__ctor_Public_Void_CriAtomSource_0;
-            IL2CPP.il2cpp_runtime_invoke(methodInfo, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_CriAtomSource_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
             // A native exception is only reported through this out value and becomes a managed
             // exception here.
             Il2CppException.RaiseExceptionIfNecessary(exception);
@@ -55,8 +54,7 @@ namespace MELRERO.Sounds.Components
             IntPtr* ptr = stackalloc IntPtr[2];
             ptr[0] = IL2CPP.ManagedStringToIl2Cpp(cueName);
             ptr[1] = IL2CPP.ManagedStringToIl2Cpp(cueSheetName);
-            IntPtr methodInfo = NativeMethodInfoPtr_PlaySound_Public_Virtual_Final_New_Void_String_String_0;
-            IL2CPP.il2cpp_runtime_invoke(methodInfo, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_PlaySound_Public_Virtual_Final_New_Void_String_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
@@ -71,8 +69,7 @@ namespace MELRERO.Sounds.Components
             // SoundData is a value type natively, so the method gets a pointer to the unboxed data
             // rather than to the boxed object; a null soundData throws.
             ptr[0] = IL2CPP.il2cpp_object_unbox(IL2CPP.Il2CppObjectBaseToPtrNotNull(soundData));
-            IntPtr methodInfo = NativeMethodInfoPtr_PlaySound_Public_Virtual_Final_New_Void_SoundData_0;
-            IL2CPP.il2cpp_runtime_invoke(methodInfo, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_PlaySound_Public_Virtual_Final_New_Void_SoundData_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref exception);
             Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 

@@ -57,7 +57,6 @@ public unsafe class WalkSoundPlayer : global::Il2CppSystem.Object
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901496, XrefRangeEnd = 901500, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public virtual void PlaySound(string cueName, string cueSheetName)
     {
-        var __this = this.Pointer;
         // Both names are copied into new IL2CPP strings on every call, so frequent footstep calls
         // allocate on the native heap each time.
         var ___cueName_ptr = global::Il2CppInterop.Runtime.IL2CPP.ManagedStringToIl2Cpp(cueName);
@@ -75,7 +74,6 @@ public unsafe class WalkSoundPlayer : global::Il2CppSystem.Object
     [CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901500, XrefRangeEnd = 901504, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public virtual void PlaySound(global::CriwareExtensions.SoundData soundData)
     {
-        var __this = this.Pointer;
         // SoundData is passed by value: the boxed object must not be null, and it is unboxed so
         // the native method receives a pointer to the struct data.
         var ___soundData_ptr = global::Il2CppInterop.Runtime.IL2CPP.Il2CppObjectBaseToPtrNotNull((Il2CppInterop.Runtime.InteropTypes.Il2CppObjectBase)soundData);
@@ -95,8 +93,6 @@ public unsafe class WalkSoundPlayer : global::Il2CppSystem.Object
     [CachedScanResults(RefRangeStart = 901516, RefRangeEnd = 901518, XrefRangeStart = 901504, XrefRangeEnd = 901516, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public void UpdateStandingState()
     {
-        var __this = this.Pointer;
-
         var __args = stackalloc void*[0];
         IntPtr __exception = default;
         IL2CPP.il2cpp_runtime_invoke(WalkSoundPlayer.NativeMethodInfoPtr_UpdateStandingState_Private_Void_0, this.Pointer, __args, ref __exception);
