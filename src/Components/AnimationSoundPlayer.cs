@@ -17,23 +17,23 @@ namespace MELRERO.Sounds.Components
         public unsafe void PlaySound(string cueSheetAndName)
         {
             IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-            IntPtr intPtr = default;
+            IntPtr exception = default;
             // The native invoke takes an array of argument pointers; the one slot holds the
             // converted string.
-            IntPtr* value = stackalloc IntPtr[1];
-            *value = IL2CPP.ManagedStringToIl2Cpp(cueSheetAndName);
-            IL2CPP.il2cpp_runtime_invoke(AnimationSoundPlayer.NativeMethodInfoPtr_PlaySound_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)value, ref intPtr);
+            IntPtr* args = stackalloc IntPtr[1];
+            *args = IL2CPP.ManagedStringToIl2Cpp(cueSheetAndName);
+            IL2CPP.il2cpp_runtime_invoke(AnimationSoundPlayer.NativeMethodInfoPtr_PlaySound_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)args, ref exception);
             // Rethrows any exception the native call reported as a managed exception.
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         [CallerCount(290)]
         [CachedScanResults(RefRangeStart = 19025, RefRangeEnd = 19315, XrefRangeStart = 19025, XrefRangeEnd = 19315, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
         public unsafe AnimationSoundPlayer() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<AnimationSoundPlayer>.NativeClassPtr))
         {
-            IntPtr intPtr = default;
-            IL2CPP.il2cpp_runtime_invoke(AnimationSoundPlayer.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            IntPtr exception = default;
+            IL2CPP.il2cpp_runtime_invoke(AnimationSoundPlayer.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
 
         static AnimationSoundPlayer()
@@ -57,16 +57,16 @@ namespace MELRERO.Sounds.Components
             {
                 // The field is read at its native offset from the object's base address; a zero
                 // pointer comes back as null rather than as a wrapper.
-                IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(AnimationSoundPlayer.NativeFieldInfoPtr_criAtomSource));
-                IntPtr value = *(IntPtr*)intPtr;
-                return value == IntPtr.Zero ? null : new CriAtomSource(value);
+                IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(AnimationSoundPlayer.NativeFieldInfoPtr_criAtomSource));
+                IntPtr valuePtr = *(IntPtr*)fieldAddress;
+                return valuePtr == IntPtr.Zero ? null : new CriAtomSource(valuePtr);
             }
             set
             {
-                IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+                IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
                 // Stores go through the GC write barrier so the collector sees the new reference;
                 // writing the pointer directly at the offset would skip it.
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(AnimationSoundPlayer.NativeFieldInfoPtr_criAtomSource)), IL2CPP.Il2CppObjectBaseToPtr(value));
+                IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(AnimationSoundPlayer.NativeFieldInfoPtr_criAtomSource)), IL2CPP.Il2CppObjectBaseToPtr(value));
             }
         }
     }

@@ -18,9 +18,9 @@ public class CriSoundPlayer : MonoBehaviour
 	{
 		// If the call fails, the runtime leaves a non-zero exception pointer here, and the next
 		// line rethrows it as a managed exception.
-		IntPtr intPtr = IntPtr.Zero;
-		IL2CPP.il2cpp_runtime_invoke(CriSoundPlayer.NativeMethodInfoPtr_PlaySound_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception = IntPtr.Zero;
+		IL2CPP.il2cpp_runtime_invoke(CriSoundPlayer.NativeMethodInfoPtr_PlaySound_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	private static readonly IntPtr NativeFieldInfoPtr__criAtomSource;
@@ -35,22 +35,22 @@ public class CriSoundPlayer : MonoBehaviour
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__criAtomSource));
+			IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__criAtomSource));
 			// The native field holds a reference. Zero becomes null; otherwise each read builds a
 			// fresh wrapper, so two reads are never the same managed object.
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			if (intPtr2 == IntPtr.Zero)
+			IntPtr valuePtr = *(IntPtr*)fieldAddress;
+			if (valuePtr == IntPtr.Zero)
 			{
 				return null;
 			}
-			return new CriWare.CriAtomSource(intPtr2);
+			return new CriWare.CriAtomSource(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Stores through the write barrier so the native collector sees the new reference.
 			// Null stores zero.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__criAtomSource)), (value != null) ? value.Pointer : IntPtr.Zero);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__criAtomSource)), (value != null) ? value.Pointer : IntPtr.Zero);
 		}
 	}
 
@@ -58,18 +58,18 @@ public class CriSoundPlayer : MonoBehaviour
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__soundData));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			if (intPtr2 == IntPtr.Zero)
+			IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__soundData));
+			IntPtr valuePtr = *(IntPtr*)fieldAddress;
+			if (valuePtr == IntPtr.Zero)
 			{
 				return null;
 			}
-			return new CriwareExtensions.SerializedSoundData(intPtr2);
+			return new CriwareExtensions.SerializedSoundData(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__soundData)), (value != null) ? value.Pointer : IntPtr.Zero);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(CriSoundPlayer.NativeFieldInfoPtr__soundData)), (value != null) ? value.Pointer : IntPtr.Zero);
 		}
 	}
 
@@ -79,9 +79,9 @@ public class CriSoundPlayer : MonoBehaviour
 	{
 		// Runs only after the chained constructor has allocated a native object, so the native
 		// constructor always has an instance to work on.
-		IntPtr intPtr = IntPtr.Zero;
-		IL2CPP.il2cpp_runtime_invoke(CriSoundPlayer.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception = IntPtr.Zero;
+		IL2CPP.il2cpp_runtime_invoke(CriSoundPlayer.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static CriSoundPlayer()

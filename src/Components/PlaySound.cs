@@ -19,67 +19,67 @@ public class PlaySound : Service
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901552, XrefRangeEnd = 901556, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe override void OnAwake()
 	{
-		IntPtr intPtr = IntPtr.Zero;
+		IntPtr exception = IntPtr.Zero;
 		// The method is resolved against the instance's runtime class, so a native override of
 		// this hook is the one that runs.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnAwake_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnAwake_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
 	public unsafe override void OnStart()
 	{
-		IntPtr intPtr = IntPtr.Zero;
+		IntPtr exception = IntPtr.Zero;
 		// Same per-instance dispatch as OnAwake. A non-zero exception pointer afterwards is
 		// rethrown as a managed exception.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901556, XrefRangeEnd = 901563, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe override void OnUpdate()
 	{
-		IntPtr intPtr = IntPtr.Zero;
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception = IntPtr.Zero;
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901563, XrefRangeEnd = 901574, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe override void OnEnd()
 	{
-		IntPtr intPtr = IntPtr.Zero;
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnEnd_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception = IntPtr.Zero;
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), PlaySound.NativeMethodInfoPtr_OnEnd_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	[CallerCount(0)]
 	[CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 901574, XrefRangeEnd = 901578, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 	public unsafe virtual void Validate()
 	{
-		IntPtr intPtr = IntPtr.Zero;
+		IntPtr exception = IntPtr.Zero;
 		// Called through its fixed method info with no per-instance lookup, unlike the lifecycle
 		// hooks above.
-		IL2CPP.il2cpp_runtime_invoke(PlaySound.NativeMethodInfoPtr_Validate_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IL2CPP.il2cpp_runtime_invoke(PlaySound.NativeMethodInfoPtr_Validate_Public_Virtual_Final_New_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	public unsafe string SoundName
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_SoundName));
+			IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_SoundName));
 			// Each read copies the native string into a new managed string, so changes only reach
 			// the native field by assigning the property.
-			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)intPtr);
+			return IL2CPP.Il2CppStringToManaged(*(IntPtr*)fieldAddress);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Converts the value to a native string and stores it through the write barrier so the
 			// collector tracks it.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_SoundName)), IL2CPP.ManagedStringToIl2Cpp(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_SoundName)), IL2CPP.ManagedStringToIl2Cpp(value));
 		}
 	}
 
@@ -113,22 +113,22 @@ public class PlaySound : Service
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_soundPlayable));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
+			IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_soundPlayable));
+			IntPtr valuePtr = *(IntPtr*)fieldAddress;
 			// Zero becomes null; otherwise each read builds a new wrapper around the stored
 			// pointer.
-			if (intPtr2 == IntPtr.Zero)
+			if (valuePtr == IntPtr.Zero)
 			{
 				return null;
 			}
-			return new ISoundPlayable(intPtr2);
+			return new ISoundPlayable(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// Reference fields go through the write barrier. Null stores zero. The same applies to
 			// diContainer and timeMagnification.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_soundPlayable)), (value != null) ? value.Pointer : IntPtr.Zero);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_soundPlayable)), (value != null) ? value.Pointer : IntPtr.Zero);
 		}
 	}
 
@@ -136,18 +136,18 @@ public class PlaySound : Service
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_diContainer));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			if (intPtr2 == IntPtr.Zero)
+			IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_diContainer));
+			IntPtr valuePtr = *(IntPtr*)fieldAddress;
+			if (valuePtr == IntPtr.Zero)
 			{
 				return null;
 			}
-			return new DiContainer(intPtr2);
+			return new DiContainer(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_diContainer)), (value != null) ? value.Pointer : IntPtr.Zero);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_diContainer)), (value != null) ? value.Pointer : IntPtr.Zero);
 		}
 	}
 
@@ -155,18 +155,18 @@ public class PlaySound : Service
 	{
 		get
 		{
-			IntPtr intPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_timeMagnification));
-			IntPtr intPtr2 = *(IntPtr*)intPtr;
-			if (intPtr2 == IntPtr.Zero)
+			IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_timeMagnification));
+			IntPtr valuePtr = *(IntPtr*)fieldAddress;
+			if (valuePtr == IntPtr.Zero)
 			{
 				return null;
 			}
-			return new ITimeMagnificationGetter(intPtr2);
+			return new ITimeMagnificationGetter(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_timeMagnification)), (value != null) ? value.Pointer : IntPtr.Zero);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, (IntPtr)((byte*)self + (int)IL2CPP.il2cpp_field_get_offset(PlaySound.NativeFieldInfoPtr_timeMagnification)), (value != null) ? value.Pointer : IntPtr.Zero);
 		}
 	}
 
@@ -218,9 +218,9 @@ public class PlaySound : Service
 	{
 		// Runs after the chained constructor has allocated the native object, so the native
 		// constructor always gets a live instance.
-		IntPtr intPtr = IntPtr.Zero;
-		IL2CPP.il2cpp_runtime_invoke(PlaySound.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref intPtr);
-		Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		IntPtr exception = IntPtr.Zero;
+		IL2CPP.il2cpp_runtime_invoke(PlaySound.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 
 	static PlaySound()

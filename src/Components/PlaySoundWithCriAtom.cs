@@ -40,19 +40,19 @@ public class PlaySoundWithCriAtom : Service
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_criAtomSource);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_criAtomSource);
 			// A null native reference yields null. Otherwise each read builds a new wrapper, so
 			// two reads are not the same managed object.
-			IntPtr intPtr2 = *(nint*)(void*)intPtr;
-			return (intPtr2 == IntPtr.Zero) ? null : new CriAtomSource(intPtr2);
+			IntPtr valuePtr = *(nint*)(void*)fieldAddress;
+			return (valuePtr == IntPtr.Zero) ? null : new CriAtomSource(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			// The reference is stored through the GC write barrier so the native collector sees
 			// it. The float and bool fields below are written directly because they hold no
 			// references.
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_criAtomSource), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, self + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_criAtomSource), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 	
@@ -60,14 +60,14 @@ public class PlaySoundWithCriAtom : Service
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__serializedSoundData);
-			IntPtr intPtr2 = *(nint*)(void*)intPtr;
-			return (intPtr2 == IntPtr.Zero) ? null : new SerializedSoundData(intPtr2);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__serializedSoundData);
+			IntPtr valuePtr = *(nint*)(void*)fieldAddress;
+			return (valuePtr == IntPtr.Zero) ? null : new SerializedSoundData(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__serializedSoundData), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, self + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__serializedSoundData), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 	
@@ -75,8 +75,8 @@ public class PlaySoundWithCriAtom : Service
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_DelaySeconds);
-			return *(float*)(void*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_DelaySeconds);
+			return *(float*)(void*)fieldAddress;
 		}
 		set
 		{
@@ -88,8 +88,8 @@ public class PlaySoundWithCriAtom : Service
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_curTime);
-			return *(float*)(void*)intPtr;
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_curTime);
+			return *(float*)(void*)fieldAddress;
 		}
 		set
 		{
@@ -101,10 +101,10 @@ public class PlaySoundWithCriAtom : Service
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_isPlayed);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_isPlayed);
 			// The native bool is one byte. Any non-zero byte reads as true, and the setter writes
 			// only 1 or 0.
-			return *(byte*)(void*)intPtr != 0;
+			return *(byte*)(void*)fieldAddress != 0;
 		}
 		set
 		{
@@ -116,14 +116,14 @@ public class PlaySoundWithCriAtom : Service
 	{
 		get
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_timeMagnification);
-			IntPtr intPtr2 = *(nint*)(void*)intPtr;
-			return (intPtr2 == IntPtr.Zero) ? null : new ITimeMagnificationGetter(intPtr2);
+			IntPtr fieldAddress = IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_timeMagnification);
+			IntPtr valuePtr = *(nint*)(void*)fieldAddress;
+			return (valuePtr == IntPtr.Zero) ? null : new ITimeMagnificationGetter(valuePtr);
 		}
 		set
 		{
-			IntPtr intPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-			IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, intPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_timeMagnification), IL2CPP.Il2CppObjectBaseToPtr(value));
+			IntPtr self = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+			IL2CPP.il2cpp_gc_wbarrier_set_field(self, self + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_timeMagnification), IL2CPP.Il2CppObjectBaseToPtr(value));
 		}
 	}
 	
@@ -132,13 +132,13 @@ public class PlaySoundWithCriAtom : Service
 	{
 		// Throws before the call if this wrapper has no native object.
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr a = default(IntPtr);
+		IntPtr exception = default(IntPtr);
 		// The virtual lookup on the native object lets an override in a native subclass run
 		// instead of this class's body.
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref a);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnStart_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exception);
 		// A native exception comes back through the out pointer and is rethrown here as a managed
 		// exception.
-		Il2CppException.RaiseExceptionIfNecessary(a);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 	
 	[CachedScanResults(RefRangeStart = 0L, RefRangeEnd = 0L, XrefRangeStart = 901587L, XrefRangeEnd = 901593L, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
@@ -146,9 +146,9 @@ public class PlaySoundWithCriAtom : Service
 	public unsafe override void OnUpdate()
 	{
 		IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-		IntPtr a = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref a);
-		Il2CppException.RaiseExceptionIfNecessary(a);
+		IntPtr exception = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_OnUpdate_Protected_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 	
 	[CallerCount(0)]
@@ -156,9 +156,9 @@ public class PlaySoundWithCriAtom : Service
 	public unsafe PlaySoundWithCriAtom()
 		: this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<PlaySoundWithCriAtom>.NativeClassPtr))
 	{
-		IntPtr a = default(IntPtr);
-		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref a);
-		Il2CppException.RaiseExceptionIfNecessary(a);
+		IntPtr exception = default(IntPtr);
+		IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exception);
+		Il2CppException.RaiseExceptionIfNecessary(exception);
 	}
 	
 	static PlaySoundWithCriAtom()

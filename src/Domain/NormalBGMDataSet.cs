@@ -11,10 +11,10 @@ namespace MELRERO.Sounds.Domain
         [CachedScanResults(RefRangeStart = 725, RefRangeEnd = 2589, XrefRangeStart = 725, XrefRangeEnd = 2589, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
         public unsafe NormalBGMDataSet() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NormalBGMDataSet>.NativeClassPtr))
         {
-            System.IntPtr obj0 = default;
-            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref obj0);
+            System.IntPtr exception = default;
+            IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exception);
             // Turns a native exception reported by the constructor into a managed exception.
-            Il2CppException.RaiseExceptionIfNecessary(obj0);
+            Il2CppException.RaiseExceptionIfNecessary(exception);
         }
         
         /// <summary>
@@ -44,10 +44,10 @@ namespace MELRERO.Sounds.Domain
             {
                 // The field's address is the native object pointer plus the field's offset within
                 // the class.
-                var il2cpp_field_get_value_object = (System.IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_DefaultBGM));
+                var fieldAddress = (System.IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_DefaultBGM));
                 // Boxing copies the struct found at the field's address, so the returned SoundData
                 // is a snapshot and changing it does not write back to the native object.
-                return new SoundData(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<SoundData>.NativeClassPtr, il2cpp_field_get_value_object));
+                return new SoundData(IL2CPP.il2cpp_value_box(Il2CppClassPointerStore<SoundData>.NativeClassPtr, fieldAddress));
             }
         }
     }
