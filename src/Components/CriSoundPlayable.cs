@@ -19,8 +19,8 @@ public unsafe class CriSoundPlayable : global::Il2CppSystem.Object
             CriSoundPlayable.NativeFieldInfoPtr_criAtomSource = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<CriSoundPlayable>.NativeClassPtr, "criAtomSource");
             CriSoundPlayable.NativeFieldInfoPtr_cueName = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<CriSoundPlayable>.NativeClassPtr, "cueName");
             CriSoundPlayable.NativeFieldInfoPtr_cueSheetName = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<CriSoundPlayable>.NativeClassPtr, "cueSheetName");
-            // The constructor and PlaySound tokens come right after WalkSoundPlayer's; the Factory
-            // constructor uses the token after these.
+            // The constructor and PlaySound tokens come right after AnimationSoundPlayer's; the
+            // Factory constructor uses the token after these.
             CriSoundPlayable.NativeMethodInfoPtr__ctor_Public_Void_CriAtomSource_String_String_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<CriSoundPlayable>.NativeClassPtr, 100663303);
             CriSoundPlayable.NativeMethodInfoPtr_PlaySound_Public_Virtual_Final_New_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<CriSoundPlayable>.NativeClassPtr, 100663304);
     }
